@@ -86,7 +86,7 @@ public static class Party
 		GameObject stranger = Make("Stranger", 2, 1, 20);
 		Box(stranger);
 		Move move = stranger.AddComponent<Move>();
-		(move.derp, move.speed, move.dagger) = (true, 2, Make("HisDagger", 2.5f, 1, 20, "Dagger", stranger.transform));
+		(move.derp, move.speed, move.dagger) = (true, 2, Make("HisDagger", 1.5f, 1, 20, "Dagger", stranger.transform));
 		Box(move.dagger, false, 1);
 		move.dagger.SetActiveRecursively(false);
 		float[,] waypoints = { { 2, 16 }, { 2, 12 }, { 2, 3 }, { 0.5f, 4 }, { -0.5f, 4 }, { -1.5f, 4 }, { -2.5f, 4 }, { -3.5f, 4 } };

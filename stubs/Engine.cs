@@ -69,6 +69,35 @@ namespace UnityEngine
 
 	public static class Physics
 	{
+		internal static readonly HashSet<(BoxCollider, BoxCollider)> touching = new HashSet<(BoxCollider, BoxCollider)>();
+
+		// Sends OnTriggerEnter to both sides of each pair, one of them a trigger, that began to overlap.
+		internal static void SendTriggerEnters()
+		{
+			BoxCollider[] boxes = Host.Colliders().ToArray();
+			HashSet<(BoxCollider, BoxCollider)> overlapping = new HashSet<(BoxCollider, BoxCollider)>();
+			for (int i = 0; i < boxes.Length; i++)
+				for (int j = i + 1; j < boxes.Length; j++)
+					if ((boxes[i].isTrigger || boxes[j].isTrigger) && Overlap(boxes[i], boxes[j]))
+						overlapping.Add((boxes[i], boxes[j]));
+			foreach ((BoxCollider a, BoxCollider b) in overlapping.Except(touching).ToArray())
+			{
+				Send(a, b);
+				Send(b, a);
+			}
+			touching.Clear();
+			touching.UnionWith(overlapping);
+		}
+
+		static bool Overlap(BoxCollider a, BoxCollider b) =>
+			a.min.x < b.max.x && b.min.x < a.max.x && a.min.y < b.max.y && b.min.y < a.max.y && a.min.z < b.max.z && b.min.z < a.max.z;
+
+		static void Send(Collider to, Collider other)
+		{
+			foreach (MonoBehaviour behaviour in to.gameObject.components.OfType<MonoBehaviour>().ToArray())
+				behaviour.Call("OnTriggerEnter", other);
+		}
+
 		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float distance)
 		{
 			hitInfo = default;
@@ -126,6 +155,7 @@ namespace UnityEngine
 			kept.Clear();
 			coroutines.Clear();
 			levels.Clear();
+			Physics.touching.Clear();
 			clock = levelStart = 0;
 			levelToLoad = null;
 			quit = false;
@@ -185,6 +215,7 @@ namespace UnityEngine
 			clock += Time.deltaTime;
 			Time.time = (float)clock;
 			Time.timeSinceLevelLoad = (float)(clock - levelStart);
+			Physics.SendTriggerEnters();
 			MonoBehaviour[] behaviours = objects.Where(o => o.active).SelectMany(o => o.components)
 				.OfType<MonoBehaviour>().Where(b => b.enabled).ToArray();
 			foreach (MonoBehaviour b in behaviours.Where(b => !b.started))
