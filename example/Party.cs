@@ -119,10 +119,11 @@ public static class Party
 		speaker.AddComponent<ifPlayerNear>().other = player.transform;
 	}
 
-	// One line: the level, the time since it loaded, the texts shown and the clips playing.
+	// One line: the level, the time since it loaded, the screen, the texts shown and the clips playing.
 	static string State()
 	{
-		string line = string.Format(CultureInfo.InvariantCulture, "level {0} t={1:F2}", Application.loadedLevel, Time.timeSinceLevelLoad);
+		string line = string.Format(CultureInfo.InvariantCulture, "level {0} t={1:F2} {2} {3}x{4}", Application.loadedLevel,
+			Time.timeSinceLevelLoad, Screen.fullScreen ? "fullscreen" : "window", Screen.width, Screen.height);
 		foreach (Component shown in UnityEngine.Object.FindObjectsOfType(typeof(Component)))
 		{
 			string text = (shown as TextMesh)?.text ?? (shown as GUIText)?.text;
