@@ -22,10 +22,13 @@ public static class Party
 		(box.isTrigger, box.size) = (isTrigger, new Vector3(1, height, 1));
 	}
 
+	// A blank placeholder for the game's sound.
+	static AudioClip Clip(string name, float seconds) => AudioClip.Create(name, (int)(seconds * 44100), 2, 44100, false);
+
 	static AudioSource Sound(GameObject owner, string clipName, float seconds)
 	{
 		AudioSource source = owner.AddComponent<AudioSource>();
-		source.clip = AudioClip.Create(clipName, (int)(seconds * 44100), 2, 44100, false);
+		source.clip = Clip(clipName, seconds);
 		return source;
 	}
 
@@ -52,14 +55,14 @@ public static class Party
 		action.actionHair = Make("Reticule", 0, 0, 0);
 		action.actionHair.AddComponent<GUITexture>();
 		action.aColor = new Color(1, 0.5f, 0);
-		action.songs = new[] { "Song1", "Song2", "Song3", "Song4" }.Select(s => AudioClip.Create(s, 44100 * 180, 2, 44100, false)).ToArray();
+		action.songs = new[] { "Song1", "Song2", "Song3", "Song4" }.Select(song => Clip(song, 180)).ToArray();
 		player.AddComponent<Headbobber>();
 		Pause pause = player.AddComponent<Pause>();
 		(pause.cv, pause.resX, pause.resY, pause.audioList) = (true, 600, 800, player.AddComponent<AudioListener>());
 		player.AddComponent<GUIText>();
 		player.AddComponent<FramesPerSecond>();
 
-		// The guests stand in a half circle behind the player, each named after its lines in Action.
+		// The guests, each named after its lines in Action, and the jukebox stand in a half circle behind the player.
 		string[] guests = { "Cindy", "Sam", "Bartender", "Jukebox", "Drunk", "Butler", "GF" };
 		for (int i = 0; i < guests.Length; i++)
 		{
@@ -94,8 +97,9 @@ public static class Party
 			Box(Make("Waypoint" + (i + 1), waypoints[i, 0], 1, waypoints[i, 1], (i + 1).ToString()), true);
 		GameObject daggerSpot = Make("DaggerSpot", -2.5f, 1, 4);
 		Box(daggerSpot, true);
-		daggerSpot.AddComponent<Dagger>().dagger = Make("BloodyDagger", -3, 0, 5);
-		daggerSpot.GetComponent<Dagger>().dagger.SetActiveRecursively(false);
+		GameObject bloodyDagger = Make("BloodyDagger", -3, 0, 5);
+		bloodyDagger.SetActiveRecursively(false);
+		daggerSpot.AddComponent<Dagger>().dagger = bloodyDagger;
 
 		GameObject discoLight = Make("DiscoLight", 0, 4, 0);
 		discoLight.AddComponent<Light>();
@@ -145,8 +149,8 @@ public static class Party
 			string[] words = input.Trim().Split(' ', 2);
 			if (words[0] == "wait")
 				Host.Run(float.Parse(words[1], CultureInfo.InvariantCulture));
-			else if (words[0] == "look")
-				Camera.main.transform.LookAt(GameObject.Find(words[1]).transform.position, Vector3.up);
+			else if (words[0] == "look" && GameObject.Find(words[^1]) is GameObject target)
+				Camera.main.transform.LookAt(target.transform.position, Vector3.up);
 			else if (words[0] == "Action")
 				Host.PressButton("Action");
 			else if (Enum.TryParse(words[0], out KeyCode key))

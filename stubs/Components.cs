@@ -90,7 +90,7 @@ namespace UnityEngine
 
 	public class AudioListener : Behaviour
 	{
-		public static float volume = 1;
+		public static float volume;
 	}
 
 	public enum WrapMode { Default, Loop }

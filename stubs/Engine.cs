@@ -15,7 +15,7 @@ namespace UnityEngine
 		public static float deltaTime { get; internal set; }
 		public static float time { get; internal set; }
 		public static float timeSinceLevelLoad { get; internal set; }
-		public static float timeScale = 1;
+		public static float timeScale;
 	}
 
 	public static class Input

@@ -72,7 +72,6 @@ namespace UnityEngine
 		public Light light => GetComponent<Light>();
 		public Animation animation => GetComponent<Animation>();
 		public GUIText guiText => GetComponent<GUIText>();
-		public GUITexture guiTexture => GetComponent<GUITexture>();
 
 		public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
 

@@ -8,23 +8,21 @@ namespace UnityEngine
 		public static Vector3 forward => new Vector3(0, 0, 1);
 		public static Vector3 up => new Vector3(0, 1, 0);
 		public static Vector3 right => new Vector3(1, 0, 0);
-		public float magnitude => MathF.Sqrt(x * x + y * y + z * z);
-		public Vector3 normalized => this * (1 / magnitude);
+		internal float magnitude => MathF.Sqrt(x * x + y * y + z * z);
+		internal Vector3 normalized => this * (1 / magnitude);
 
 		public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
 		public static Vector3 operator -(Vector3 a, Vector3 b) => new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);
 		public static Vector3 operator *(Vector3 a, float d) => new Vector3(a.x * d, a.y * d, a.z * d);
 
-		public static Vector3 Cross(Vector3 a, Vector3 b) => new Vector3(a.y * b.z - a.z * b.y, a.z * b.x - a.x * b.z, a.x * b.y - a.y * b.x);
+		internal static Vector3 Cross(Vector3 a, Vector3 b) => new Vector3(a.y * b.z - a.z * b.y, a.z * b.x - a.x * b.z, a.x * b.y - a.y * b.x);
 
 		public static float Distance(Vector3 a, Vector3 b) => (a - b).magnitude;
-
-		public override string ToString() => $"({x}, {y}, {z})";
 	}
 
 	public record struct Quaternion(float x, float y, float z, float w)
 	{
-		public static Quaternion identity => new Quaternion(0, 0, 0, 1);
+		internal static Quaternion identity => new Quaternion(0, 0, 0, 1);
 
 		public static Quaternion operator *(Quaternion a, Quaternion b) => new Quaternion(
 			a.w * b.x + a.x * b.w + a.y * b.z - a.z * b.y,
@@ -39,9 +37,9 @@ namespace UnityEngine
 			return v + t * q.w + Vector3.Cross(axis, t);
 		}
 
-		public static Quaternion Inverse(Quaternion q) => new Quaternion(-q.x, -q.y, -q.z, q.w);
+		internal static Quaternion Inverse(Quaternion q) => new Quaternion(-q.x, -q.y, -q.z, q.w);
 
-		public static Quaternion AngleAxis(float angle, Vector3 axis)
+		static Quaternion AngleAxis(float angle, Vector3 axis)
 		{
 			double half = angle * Math.PI / 360;
 			Vector3 a = axis * (float)Math.Sin(half);
@@ -49,10 +47,10 @@ namespace UnityEngine
 		}
 
 		// Unity's order: about z, then x, then y.
-		public static Quaternion Euler(float x, float y, float z) =>
+		internal static Quaternion Euler(float x, float y, float z) =>
 			AngleAxis(y, Vector3.up) * AngleAxis(x, Vector3.right) * AngleAxis(z, Vector3.forward);
 
-		public static Quaternion LookRotation(Vector3 forward, Vector3 upwards)
+		internal static Quaternion LookRotation(Vector3 forward, Vector3 upwards)
 		{
 			Vector3 z = forward.normalized;
 			Vector3 x = Vector3.Cross(upwards, z).normalized;
