@@ -18,11 +18,10 @@ namespace UnityEngine
 
 	public class BoxCollider : Collider
 	{
-		public Vector3 center;
 		public Vector3 size = new Vector3(1, 1, 1);
 
-		internal Vector3 min => transform.position + center - size * 0.5f;
-		internal Vector3 max => transform.position + center + size * 0.5f;
+		internal Vector3 min => transform.position - size * 0.5f;
+		internal Vector3 max => transform.position + size * 0.5f;
 	}
 
 	public class Renderer : Component

@@ -88,8 +88,8 @@ namespace UnityEngine
 
 	public struct Ray
 	{
-		public Vector3 origin;
-		public Vector3 direction;
+		internal Vector3 origin;
+		internal Vector3 direction;
 
 		public Ray(Vector3 origin, Vector3 direction)
 		{

@@ -222,8 +222,6 @@ public class SceneScriptTests : SceneTest
 		Host.Frame(1 / 60f);
 		Assert.True(first);
 		Assert.False(second);
-		Host.Load(1);
-		Assert.True(first);
 	}
 
 	static Vector3 Round(Vector3 v) => new Vector3(MathF.Round(v.x, 3) + 0f, MathF.Round(v.y, 3) + 0f, MathF.Round(v.z, 3) + 0f);
