@@ -19,7 +19,7 @@ public class ColorsRnd : MonoBehaviour
 			StartCoroutine_Auto(doRandom());
 		}
 		 if( isLight == false ) {
-			for( int i = 0; i < renderer.materials.Length ; i++ ) {
+			for( int i = 0; i < renderer.sharedMaterials.Length ; i++ ) {
 				// Writing sharedMaterials changes the colour for every renderer that uses those
 				// materials.
 				renderer.sharedMaterials[i].color = new Color(UnityEngine.Random.value,UnityEngine.Random.value,UnityEngine.Random.value);

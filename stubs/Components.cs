@@ -27,14 +27,27 @@ namespace UnityEngine
 	public class Renderer : Component
 	{
 		public Material[] sharedMaterials = { new Material() };
-		public Material[] materials => sharedMaterials;
-		public Material material => sharedMaterials[0];
+		bool ownCopies;
+
+		// As in Unity, reading materials first gives this renderer its own copies of its shared materials.
+		public Material[] materials
+		{
+			get
+			{
+				if (!ownCopies) (sharedMaterials, ownCopies) = (sharedMaterials.Select(m => m.Copy()).ToArray(), true);
+				return sharedMaterials;
+			}
+		}
+
+		public Material material => materials[0];
 	}
 
 	public class Material
 	{
 		public Color color = Color.white;
 		public Texture2D mainTexture;
+
+		internal Material Copy() => (Material)MemberwiseClone();
 	}
 
 	public class Texture2D : Object

@@ -120,10 +120,13 @@ public class SceneScriptTests : SceneTest
 		Material[] materials = { new Material(), new Material() };
 		ball.AddComponent<Renderer>().sharedMaterials = materials;
 		ball.AddComponent<ColorsRnd>();
+		Renderer sharer = Make("Sharer").AddComponent<Renderer>();
+		sharer.sharedMaterials = (Material[])materials.Clone();
 		Host.Run(0.4f);
 		Assert.Equal(Color.white, light.color);
 		Color[] ballColours = materials.Select(m => m.color).ToArray();
 		Assert.DoesNotContain(Color.white, ballColours);
+		Assert.Equal(ballColours, sharer.sharedMaterials.Select(m => m.color));
 		Host.Run(0.2f);
 		Color first = light.color;
 		Assert.NotEqual(Color.white, first);
