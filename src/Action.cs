@@ -29,7 +29,7 @@ public class Action: MonoBehaviour {
 		}
 		if (Input.GetKeyDown ( KeyCode.F7 )) testMode = true; // set testMode
 		if (Input.GetKeyDown ( KeyCode.F8 ) && testMode == true) {
-			rEvil += 1; // allow one more dialog option
+			rEvil = 6; // allow the evil dialog
 			isEvil = 5; // only the evil dialog
 		    evilGuy.SetActiveRecursively(true); // show EVIL guys.
 		}
@@ -112,7 +112,7 @@ public class Action: MonoBehaviour {
 	
 	public IEnumerator  Jukebox() {
 		if (busy == true) yield break;
-		if (currentSong >4) currentSong =0;
+		if (currentSong >3) currentSong =0;
 		currentSong +=1;
 		switch (currentSong) {
 			case 1: hit.transform.audio.clip = songs[0]; break; // play corresponding song
@@ -671,9 +671,11 @@ public class Action: MonoBehaviour {
 	public IEnumerator  Evil () {//go to the dream world
 		if (busy == true) yield break;
 		busy = false; 
-		Vector3 angles = hit.transform.eulerAngles;
-		angles.y = 270;
-		hit.transform.eulerAngles = angles;
+		if (hit.transform != null) { // F9 may come before anything was acted on
+			Vector3 angles = hit.transform.eulerAngles;
+			angles.y = 270;
+			hit.transform.eulerAngles = angles;
+		}
 		yield return new WaitForSeconds (0.5f);
 		Application.LoadLevel (2);
 	}
