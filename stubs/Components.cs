@@ -29,17 +29,15 @@ namespace UnityEngine
 		public Material[] sharedMaterials = { new Material() };
 		bool ownCopies;
 
-		// As in Unity, reading materials first gives this renderer its own copies of its shared materials.
-		public Material[] materials
+		// As in Unity, reading material first gives this renderer its own copies of its shared materials.
+		public Material material
 		{
 			get
 			{
 				if (!ownCopies) (sharedMaterials, ownCopies) = (sharedMaterials.Select(m => m.Copy()).ToArray(), true);
-				return sharedMaterials;
+				return sharedMaterials[0];
 			}
 		}
-
-		public Material material => materials[0];
 	}
 
 	public class Material
