@@ -26,22 +26,22 @@ public class Headbobber : MonoBehaviour
 		if( Input.GetMouseButton(1) ) {
 			return;
 		}
-		float waveslice = (float)( 0.0f );
+		float waveslice = 0.0f;
 		float horizontal = Input.GetAxis("Horizontal");
 		float vertical = Input.GetAxis("Vertical");
 		if( Time.timeScale == 0 ) {
 			return;
 		}
-		if( UnityEngine.Mathf.Abs(horizontal) == 0 && UnityEngine.Mathf.Abs(vertical) == 0 ) {
+		if( Mathf.Abs(horizontal) == 0 && Mathf.Abs(vertical) == 0 ) {
 			// Resetting the timer makes each walk start again from the wave's zero.
-			timer = (float)( 0.0f );
+			timer = 0.0f;
 		} else {
 			// The sine is read before the timer advances by bobbingSpeed per frame, and the timer
 			// is then wrapped at 2π so it stays small.
-			waveslice = UnityEngine.Mathf.Sin(timer);
-			timer = (float)( ( timer + bobbingSpeed ) );
+			waveslice = Mathf.Sin(timer);
+			timer = timer + bobbingSpeed;
 			if( timer > 6.2831855f ) {
-				timer = (float)( ( timer - 6.2831855f ) );
+				timer = timer - 6.2831855f;
 			}
 		}
 		float totalAxes;
@@ -49,18 +49,18 @@ public class Headbobber : MonoBehaviour
 		float translateChange2;
 		Vector3 v;
 		if( waveslice != 0 ) {
-			float translateY = (float)( ( waveslice * bobbingAmount ) );
-			totalAxes = (float)( ( UnityEngine.Mathf.Abs(horizontal) + UnityEngine.Mathf.Abs(vertical) ) );
-			totalAxes = UnityEngine.Mathf.Clamp(totalAxes, 0.0f, 1.0f);
+			float translateY = waveslice * bobbingAmount;
+			totalAxes = Mathf.Abs(horizontal) + Mathf.Abs(vertical);
+			totalAxes = Mathf.Clamp(totalAxes, 0.0f, 1.0f);
 			// With timer 0.18, bobbingAmount 0.2 and a full stick, the change is 0.036, so y
 			// becomes 2.036; both axes at full still clamp to 1.
-			translateChange = (float)( ( totalAxes * translateY ) );
-			translateChange2 = (float)( ( midpoint + translateChange ) );
+			translateChange = totalAxes * translateY;
+			translateChange2 = midpoint + translateChange;
 			v = transform.localPosition;
 			v.y = translateChange2;
 			transform.localPosition = v;
 		} else {
-			translateChange2 = (float)( midpoint );
+			translateChange2 = midpoint;
 			v = transform.localPosition;
 			v.y = translateChange2;
 			transform.localPosition = v;

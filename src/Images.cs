@@ -17,9 +17,9 @@ public class Images : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		int index = (int)( ( Time.time * framesPerSecond ) );
+		int index = (int)( Time.time * framesPerSecond );
 		// At a time of 2.35 and 10 fps, index 23 becomes 7 for 8 frames; frames must not be empty.
-		index = (int)( index % frames.Length );
+		index = index % frames.Length;
 		renderer.material.mainTexture = frames[index];
 	}
 }

@@ -65,10 +65,10 @@ public class Pause : MonoBehaviour
 		// F4 swaps the shadow distance between 0 and 300 only, leaving any other distance alone,
 		// and it brings back shadows dropped by FramesPerSecond.
 		if( Input.GetKeyDown(KeyCode.F4) && QualitySettings.shadowDistance == 0 ) {
-			QualitySettings.shadowDistance = (float)( 300 );
+			QualitySettings.shadowDistance = 300;
 		} else {
 			if( Input.GetKeyDown(KeyCode.F4) && QualitySettings.shadowDistance == 300 ) {
-				QualitySettings.shadowDistance = (float)( 0 );
+				QualitySettings.shadowDistance = 0;
 			}
 		}
 	}

@@ -8,16 +8,14 @@ public class Single : MonoBehaviour
 
     public virtual void Start()
     {
-        Single single = this;
-
         o = checked(o + 1);
         if (o == 1)
         {
-            UnityEngine.Object.DontDestroyOnLoad((UnityEngine.Object)((UnityEngine.Component)single).gameObject);
+            DontDestroyOnLoad(gameObject);
         }
         else
         {
-            UnityEngine.Object.Destroy((UnityEngine.Object)((UnityEngine.Component)single).gameObject);
+            Destroy(gameObject);
         }
     }
 

@@ -17,6 +17,6 @@ public class _Rotate : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		transform.Rotate(Vector3.up * (float)( rspeed ) * Time.deltaTime, Space.Self);
+		transform.Rotate(Vector3.up * rspeed * Time.deltaTime, Space.Self);
 	}
 }

@@ -13,14 +13,14 @@ public class ifPlayerNear : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		float dist = (float)( Vector3.Distance(other.position, transform.position) );
+		float dist = Vector3.Distance(other.position, transform.position);
         if (dist <= 15)
         {
-            audio.volume = (float)(1);
+            audio.volume = 1;
         }
         else
         {
-            audio.volume = (float)(0);
+            audio.volume = 0;
         }
 	}
 }
