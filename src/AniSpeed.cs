@@ -15,13 +15,13 @@ public class AniSpeed : MonoBehaviour
     public virtual void Start()
     {
 		{
-            AnimationState t1 = default( AnimationState);
-			System.Collections.IEnumerator t0 = UnityRuntimeServices.GetEnumerator(animation);
-			for( ; t0.MoveNext() ; ) {
-				t1 = ((AnimationState)(t0.Current));
+            AnimationState state;
+			IEnumerator states = UnityRuntimeServices.GetEnumerator(animation);
+			for( ; states.MoveNext() ; ) {
+				state = (AnimationState)states.Current;
 				// A num of 2 plays each clip twice as fast, and 0 freezes it.
-				t1.speed = num;
-				UnityRuntimeServices.Update(t0, t1);
+				state.speed = num;
+				UnityRuntimeServices.Update(states, state);
 			}			
 		}
     }

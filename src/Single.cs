@@ -4,12 +4,12 @@ using UnityEngine;
 [Serializable]
 public class Single : MonoBehaviour
 {
-    public static int o = 0;
+    public static int instanceCount = 0;
 
     public virtual void Start()
     {
-        o = checked(o + 1);
-        if (o == 1)
+        instanceCount = checked(instanceCount + 1);
+        if (instanceCount == 1)
         {
             DontDestroyOnLoad(gameObject);
         }

@@ -213,7 +213,7 @@ public class SceneScriptTests : SceneTest
 	[Fact]
 	public void OnlyTheFirstSingleSurvivesLevelLoads()
 	{
-		Single.o = 0;
+		Single.instanceCount = 0;
 		GameObject first = null, second = null;
 		Host.RegisterLevel(0, () => first = Make("Keeper"));
 		Host.RegisterLevel(1, () => second = Make("Keeper"));
