@@ -40,8 +40,8 @@ public class Headbobber : MonoBehaviour
 			// is then wrapped at 2π so it stays small.
 			waveslice = Mathf.Sin(timer);
 			timer = timer + bobbingSpeed;
-			if( timer > 6.2831855f ) {
-				timer = timer - 6.2831855f;
+			if( timer > Mathf.PI * 2 ) {
+				timer = timer - Mathf.PI * 2;
 			}
 		}
 		float totalAxes;

@@ -105,6 +105,8 @@ namespace UnityEngine
 
 	public static class Mathf
 	{
+		public const float PI = MathF.PI;
+
 		public static float Round(float f) => (float)Math.Round(f);
 		public static float Abs(float f) => Math.Abs(f);
 		public static float Sin(float f) => MathF.Sin(f);
