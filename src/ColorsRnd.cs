@@ -5,7 +5,6 @@
 using System;
 using UnityEngine;
 using System.Collections;
-using UnityScript.Lang;
 
 [Serializable]
 public class ColorsRnd : MonoBehaviour

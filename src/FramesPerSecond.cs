@@ -3,7 +3,6 @@
  * toggles it), and turns shadows off when the rate runs slow.
  */
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
