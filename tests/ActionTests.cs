@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Action (J2-J5) on the party level as the start builds it.
+// Action on the party level as the start builds it.
 public class ActionTests : SceneTest
 {
 	Action action;

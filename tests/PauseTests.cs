@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Pause (J9) and EndPause (J10): the player's keys and the screen.
+// Pause and EndPause: the player's keys and the screen.
 public class PauseTests : SceneTest
 {
 	static void Press(KeyCode key)

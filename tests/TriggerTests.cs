@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Move (J6) and Dagger (J7), driven by trigger enters.
+// Move and Dagger, driven by trigger enters.
 public class TriggerTests : SceneTest
 {
 	static GameObject Box(string name, string tag, float x, float z, bool isTrigger)
